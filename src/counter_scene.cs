@@ -97,7 +97,7 @@ public class counter_scene : MonoBehaviour {
 			GameObject.Find (GameManager.Instance.charcter_name).transform.localPosition =new Vector3(-2.26f,-2.56f,0f);
 				GameObject.Find (GameManager.Instance.charcter_name).GetComponent<Animator> ().Stop ();
 			// Exactly one selection flag is expected. The chain takes the first flag that is true,
-			// clears it for the first two groups, makes that counter item draggable with a trigger
+			// clears it, makes that counter item draggable with a trigger
 			// collider, records its name in item_name, and parents the price packet under it so
 			// they move together.
 			if (GameManager.Instance.fruit_selected == true) {
@@ -150,56 +150,56 @@ public class counter_scene : MonoBehaviour {
 				GameManager.Instance.item_name = "fruit_3";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_c").transform;
 			} else if (GameManager.Instance.flower_selected_3 == true) {
-				
+				GameManager.Instance.flower_selected_3 = false;
 				GameObject.Find ("flower_c").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_c").AddComponent<Drag> ();
 				GameObject.Find ("flower_c").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_3";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_c").transform;
 			} else if (GameManager.Instance.veg_selected_3 == true) {
-				
+				GameManager.Instance.veg_selected_3 = false;
 				GameObject.Find ("vegetable_c").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_c").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_c").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "vegetable_3";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable_c").transform;
 			} else if (GameManager.Instance.fruit_selected_4 == true) {
-				
+				GameManager.Instance.fruit_selected_4 = false;
 				GameObject.Find ("fruit_d").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("fruit_d").AddComponent<Drag> ();
 				GameObject.Find ("fruit_d").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_4";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_d").transform;
 			} else if (GameManager.Instance.flower_selected_4 == true) {
-				
+				GameManager.Instance.flower_selected_4 = false;
 				GameObject.Find ("flower_d").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_d").AddComponent<Drag> ();
 				GameObject.Find ("flower_d").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_4";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_d").transform;
 			} else if (GameManager.Instance.veg_selected_4 == true) {
-				
+				GameManager.Instance.veg_selected_4 = false;
 				GameObject.Find ("vegetable_d").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_d").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_d").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "vegetable_4";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable_d").transform;
 			} else if (GameManager.Instance.fruit_selected_5 == true) {
-				
+				GameManager.Instance.fruit_selected_5 = false;
 				GameObject.Find ("fruit_e").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("fruit_e").AddComponent<Drag> ();
 				GameObject.Find ("fruit_e").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_5";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_e").transform;
 			} else if (GameManager.Instance.flower_selected_5 == true) {
-				
+				GameManager.Instance.flower_selected_5 = false;
 				GameObject.Find ("flower_e").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_e").AddComponent<Drag> ();
 				GameObject.Find ("flower_e").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_5";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_e").transform;
 			} else if (GameManager.Instance.veg_selected_5 == true) {
-				
+				GameManager.Instance.veg_selected_5 = false;
 				GameObject.Find ("vegetable_e").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_e").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_e").GetComponent<BoxCollider> ().isTrigger = true;
@@ -207,21 +207,21 @@ public class counter_scene : MonoBehaviour {
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable_e").transform;
 			}
 				else if (GameManager.Instance.fruit_selected_6 == true) {
-				
+				GameManager.Instance.fruit_selected_6 = false;
 				GameObject.Find ("fruit_f").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("fruit_f").AddComponent<Drag> ();
 				GameObject.Find ("fruit_f").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_6";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_f").transform;
 			} else if (GameManager.Instance.flower_selected_6 == true) {
-				
+				GameManager.Instance.flower_selected_6 = false;
 				GameObject.Find ("flower_f").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_f").AddComponent<Drag> ();
 				GameObject.Find ("flower_f").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_6";
 				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_f").transform;
 			} else if (GameManager.Instance.veg_selected_6 == true) {
-				
+				GameManager.Instance.veg_selected_6 = false;
 				GameObject.Find ("vegetable_f").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_f").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_f").GetComponent<BoxCollider> ().isTrigger = true;
@@ -536,9 +536,7 @@ public class counter_scene : MonoBehaviour {
 				
 			}
 
-			// Unlike order and order_2, this check is not an else branch. It also runs right after
-			// a new pick in the same call.
-			if (GameManager.Instance.slctlevel > 7) {
+			else if (GameManager.Instance.slctlevel > 7) {
 				
 				if (GameManager.Instance.item_name == GameManager.Instance.random_item_name_3) {
 					

@@ -95,6 +95,44 @@ public class CounterTests : Play
     }
 
     [Theory]
+    [InlineData("flower_3")]
+    [InlineData("vegetable_3")]
+    [InlineData("fruit_4")]
+    [InlineData("flower_4")]
+    [InlineData("vegetable_4")]
+    [InlineData("fruit_5")]
+    [InlineData("flower_5")]
+    [InlineData("vegetable_5")]
+    [InlineData("fruit_6")]
+    [InlineData("flower_6")]
+    public void ReturnWithProduce_TheTakenFlagIsCleared_SoTheNextHarvestComesBackAsItself(string item)
+    {
+        Counter(1);
+        Return(item);
+        Assert.Equal(item, State.item_name);
+        Return("vegetable_6");
+        Assert.Equal("vegetable_6", State.item_name);
+        Assert.True(Get<SpriteRenderer>("vegetable_f").enabled);
+    }
+
+    [Fact]
+    public void Order3_ANewThirdOrderIsNotServedByTheLastHarvest()
+    {
+        Counter(16, "noOfUnlockedItems=3");
+        State.index = 0;
+        State.index_3 = 1;
+        State.order_record_3 = false;
+        State.third_order_complete = false;
+        State.dual_counter = 0;
+        State.item_name = "vegetable_1";
+        Get<counter_scene>("counter_scene").order_3();
+        Assert.Equal("vegetable_1", State.random_item_name_3);
+        Assert.Equal("vegetable_1", Get<SpriteRenderer>("sprite_3").sprite.name);
+        Assert.False(State.third_order_complete);
+        Assert.Equal(0, State.dual_counter);
+    }
+
+    [Theory]
     [InlineData(8, 2)]
     [InlineData(16, 3)]
     public void ReturnWithProduce_SeveralOrders_CountsMatches_ThenRebuildsTheEarlierItems(int level, int orders)
