@@ -30,7 +30,7 @@ namespace UnityEngine
         static bool building;
         static int pendingScene = -1;
 
-        public static int frameCount { get; private set; }
+        static int frameCount;
         public static IReadOnlyList<GameObject> Objects { get { return objects; } }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace UnityEngine
             scenes.Add((name, build));
         }
 
-        public static int SceneIndex(string name)
+        internal static int SceneIndex(string name)
         {
             return scenes.FindIndex(s => s.name == name);
         }

@@ -17,7 +17,6 @@ public class iTween : MonoBehaviour
 
     public enum LoopType
     {
-        none,
         pingPong
     }
 

@@ -18,6 +18,11 @@ public class CounterTests : Play
         Run("wait 0.2");
     }
 
+    static string[] Orders
+    {
+        get { return new[] { State.random_item_name, State.random_item_name_2, State.random_item_name_3 }; }
+    }
+
     static string OnCounter(string item)
     {
         string[] parts = item.Split('_');
@@ -47,7 +52,7 @@ public class CounterTests : Play
     {
         Counter(level, "noOfUnlockedItems=6");
         Run("wait 0.5");
-        string[] names = { State.random_item_name, State.random_item_name_2, State.random_item_name_3 };
+        string[] names = Orders;
         for (int order = 0; order < 3; order++)
         {
             Assert.Equal(order < orders ? names[order] : null, Get<SpriteRenderer>("sprite_" + (order + 1)).sprite?.name);
@@ -138,7 +143,7 @@ public class CounterTests : Play
     public void ReturnWithProduce_SeveralOrders_CountsMatches_ThenRebuildsTheEarlierItems(int level, int orders)
     {
         Counter(level, "noOfUnlockedItems=6");
-        string[] names = { State.random_item_name, State.random_item_name_2, State.random_item_name_3 };
+        string[] names = Orders;
         for (int order = 0; order < orders - 1; order++)
         {
             Return(names[order]);
@@ -290,7 +295,7 @@ public class CounterTests : Play
     public void Serving_SeveralOrders_TheCustomerIsServedWithTheLastItem(int level, int orders)
     {
         Counter(level, "noOfUnlockedItems=6");
-        string[] names = new[] { State.random_item_name, State.random_item_name_2, State.random_item_name_3 }.Take(orders).ToArray();
+        string[] names = Orders.Take(orders).ToArray();
         foreach (string name in names)
         {
             Return(name);
