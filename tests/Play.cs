@@ -21,9 +21,17 @@ public abstract class Play : IDisposable
 
     protected Play()
     {
+        Forget();
+        Console.SetOut(printed);
+    }
+
+    /// <summary>
+    /// What a new process would not have: the GameManager and the counter's static visit count.
+    /// </summary>
+    static void Forget()
+    {
         typeof(GameManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         counter_scene.num = 0;
-        Console.SetOut(printed);
     }
 
     public void Dispose()
@@ -48,8 +56,7 @@ public abstract class Play : IDisposable
     /// </summary>
     protected void Restart()
     {
-        typeof(GameManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        counter_scene.num = 0;
+        Forget();
         game = new Game(prefs);
     }
 
