@@ -98,7 +98,7 @@ public class Game
         {
             pointer = held.transform.position;
         }
-        else if (held.GetComponent<Collider>() != null && held.GetComponent<Collider>().enabled)
+        else if (held.GetComponent<Collider>()?.enabled == true)
         {
             Input.mousePosition = Camera.main.WorldToScreenPoint(held.transform.position);
             Engine.SendMessage(held, "OnMouseDown");
@@ -144,7 +144,7 @@ public class Game
         for (int i = 0; i < count; i++)
         {
             GameObject particles = GameObject.Find(system), reached = GameObject.Find(target);
-            if (particles == null || !particles.GetComponent<ParticleSystem>().isPlaying || reached == null || reached.GetComponent<Collider>() == null || !reached.GetComponent<Collider>().enabled)
+            if (particles == null || !particles.GetComponent<ParticleSystem>().isPlaying || reached?.GetComponent<Collider>()?.enabled != true)
             {
                 return;
             }

@@ -100,7 +100,7 @@ namespace UnityEngine
     /// </summary>
     public class Camera : Behaviour
     {
-        const float height = 10, pixels = 720;
+        const float pixels = 720, unit = 10 / pixels;
 
         public float aspect = 1.5f;
 
@@ -111,16 +111,14 @@ namespace UnityEngine
 
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {
-            float scale = height / pixels;
             Vector3 centre = transform.position;
-            return new Vector3(centre.x + (position.x - pixels * aspect / 2) * scale, centre.y + (position.y - pixels / 2) * scale, centre.z + position.z);
+            return new Vector3(centre.x + (position.x - pixels * aspect / 2) * unit, centre.y + (position.y - pixels / 2) * unit, centre.z + position.z);
         }
 
         public Vector3 WorldToScreenPoint(Vector3 position)
         {
-            float scale = height / pixels;
             Vector3 centre = transform.position;
-            return new Vector3((position.x - centre.x) / scale + pixels * aspect / 2, (position.y - centre.y) / scale + pixels / 2, position.z - centre.z);
+            return new Vector3((position.x - centre.x) / unit + pixels * aspect / 2, (position.y - centre.y) / unit + pixels / 2, position.z - centre.z);
         }
     }
 }

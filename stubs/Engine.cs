@@ -126,13 +126,7 @@ namespace UnityEngine
                 script.started = true;
                 Call(script, "Start");
             }
-            foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled).ToList())
-            {
-                if (Live(script) && script.enabled)
-                {
-                    Call(script, "Update");
-                }
-            }
+            Broadcast("Update");
             foreach (Routine routine in routines.ToList())
             {
                 if (!routines.Contains(routine) || frameCount < routine.resumeFrame || Time.time < routine.resumeAt - 0.0001f)
@@ -153,13 +147,7 @@ namespace UnityEngine
                     Step(routine);
                 }
             }
-            foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled).ToList())
-            {
-                if (Live(script) && script.enabled)
-                {
-                    Call(script, "LateUpdate");
-                }
-            }
+            Broadcast("LateUpdate");
             Triggers();
             foreach (Object obj in destroyQueue.ToList())
             {
@@ -171,6 +159,21 @@ namespace UnityEngine
                 int index = pendingScene;
                 pendingScene = -1;
                 LoadNow(index);
+            }
+        }
+
+        /// <summary>
+        /// Calls the method on every started script that is still live and enabled when its turn
+        /// comes.
+        /// </summary>
+        static void Broadcast(string method)
+        {
+            foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled).ToList())
+            {
+                if (Live(script) && script.enabled)
+                {
+                    Call(script, method);
+                }
             }
         }
 
@@ -280,7 +283,8 @@ namespace UnityEngine
                 .Where(o => o.activeInHierarchy)
                 .SelectMany(o => o.components.OfType<BoxCollider>())
                 .Where(c => c.enabled)
-                .Select(c => (collider: (Collider)c, min: c.transform.position - c.Extents(), max: c.transform.position + c.Extents()))
+                .Select(c => (collider: (Collider)c, centre: c.transform.position, extents: c.Extents()))
+                .Select(b => (b.collider, min: b.centre - b.extents, max: b.centre + b.extents))
                 .OrderBy(b => b.min.x)
                 .ToList();
             HashSet<(Collider, Collider)> now = new HashSet<(Collider, Collider)>();
