@@ -232,7 +232,7 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                Report(script, method, e.InnerException);
+                Report(script.GetType().Name + "." + method + " on " + script.gameObject.name, e.InnerException);
                 return;
             }
             if (result is IEnumerator steps)
@@ -252,7 +252,7 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                Report(routine.owner, routine.method, e);
+                Report(routine.owner.GetType().Name + "." + routine.method + " on " + routine.owner.gameObject.name, e);
                 more = false;
             }
             if (!more)
@@ -264,9 +264,9 @@ namespace UnityEngine
             routine.resumeAt = routine.steps.Current is WaitForSeconds wait ? Time.time + wait.seconds : 0;
         }
 
-        static void Report(MonoBehaviour script, string method, Exception e)
+        internal static void Report(string source, Exception e)
         {
-            Console.WriteLine(e.GetType().Name + ": " + e.Message + " (" + script.GetType().Name + "." + method + " on " + script.gameObject.name + ")");
+            Console.WriteLine(e.GetType().Name + ": " + e.Message + " (" + source + ")");
         }
 
         static bool Present(Collider collider)

@@ -19,20 +19,36 @@ namespace UnityEngine.UI
 
     public class Button : Behaviour
     {
-        public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
+        public ButtonClickedEvent onClick { get; }
+
+        public Button()
+        {
+            onClick = new ButtonClickedEvent { button = this };
+        }
 
         public class ButtonClickedEvent
         {
             readonly List<Action> calls = new List<Action>();
+            internal Button button;
 
             public void AddListener(Action call)
             {
                 calls.Add(call);
             }
 
+            /// <summary>
+            /// As in Unity, a listener's exception is printed, the listeners after it are skipped and play goes on.
+            /// </summary>
             public void Invoke()
             {
-                calls.ForEach(call => call());
+                try
+                {
+                    calls.ForEach(call => call());
+                }
+                catch (Exception e)
+                {
+                    Engine.Report(e.TargetSite.DeclaringType.Name + "." + e.TargetSite.Name + " clicked on " + button.gameObject.name, e);
+                }
             }
         }
     }
