@@ -291,7 +291,7 @@ public class on_trigger : MonoBehaviour {
 							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer_2.text = GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text;
 							// Each completed level adds 5 coins.
 							PlayerPrefs.SetInt ("total_coins", PlayerPrefs.GetInt ("total_coins") + 5);
-							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_coins_2 = GameObject.Find ("coins_text").GetComponent<coins> ().coin_text;
+							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_coins_2.text = PlayerPrefs.GetInt ("total_coins").ToString ();
 							iTween.MoveTo (GameObject.Find ("LeveCompleted"), iTween.Hash ("y", 3, "islocal", true, "easetype", iTween.EaseType.easeInOutBounce));
 						}
 						else 
@@ -362,7 +362,7 @@ public class on_trigger : MonoBehaviour {
 							GameManager.Instance.customer_2 = 0;
 							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer_2.text = GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text;
 							PlayerPrefs.SetInt ("total_coins", PlayerPrefs.GetInt ("total_coins") + 5);
-							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_coins_2 = GameObject.Find ("coins_text").GetComponent<coins>().coin_text;			
+							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_coins_2.text = PlayerPrefs.GetInt ("total_coins").ToString ();			
 							iTween.MoveTo (GameObject.Find ("LeveCompleted"), iTween.Hash ("y", 3, "islocal", true, "easetype", iTween.EaseType.easeInOutBounce));
 						}
 						else
@@ -403,10 +403,7 @@ public class on_trigger : MonoBehaviour {
 							GameManager.Instance.customer_2 = 0;
 							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer_2.text = GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text;
 							PlayerPrefs.SetInt ("total_coins", PlayerPrefs.GetInt ("total_coins") + 5);
-							// total_dollar is set from the coin total after the 5 coin award, plus
-							// counter_scene's number.
-							PlayerPrefs.SetInt ("total_dollar", PlayerPrefs.GetInt ("total_coins")+GameObject.Find ("counter_scene").GetComponent<counter_scene> ().number);
-							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_coins_2 = GameObject.Find ("coins_text").GetComponent<coins>().coin_text;			
+							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_coins_2.text = PlayerPrefs.GetInt ("total_coins").ToString ();			
 							iTween.MoveTo (GameObject.Find ("LeveCompleted"), iTween.Hash ("y", 3, "islocal", true, "easetype", iTween.EaseType.easeInOutBounce));
 						}
 						else

@@ -271,6 +271,7 @@ public class CounterTests : Play
         Assert.Equal(4, Pref("leveleinfo"));
         Assert.Equal(3f, Find("LeveCompleted").transform.localPosition.y, 3);
         Assert.Equal("4", Get<Text>("total_customer_2").text);
+        Assert.Equal("15", Get<Text>("total_coins_2").text);
         Assert.Equal(State.dollar_earned.ToString(), Get<Text>("earned_coins").text);
     }
 
@@ -292,23 +293,28 @@ public class CounterTests : Play
     [Theory]
     [InlineData(8, 2)]
     [InlineData(16, 3)]
-    public void Serving_SeveralOrders_TheCustomerIsServedWithTheLastItem(int level, int orders)
+    public void Serving_SeveralOrders_TheLastItemServesTheLastCustomer_AndTheDollarsPaidStay(int level, int orders)
     {
         Counter(level, "noOfUnlockedItems=6");
+        State.customer_2 = level;
         string[] names = Orders.Take(orders).ToArray();
         foreach (string name in names)
         {
             Return(name);
         }
-        Pay(new[] { State.index_2, State.index_5, State.index_6 }.Take(orders).Select(index => index + 1).ToArray());
+        int[] prices = new[] { State.index_2, State.index_5, State.index_6 }.Take(orders).Select(index => index + 1).ToArray();
+        Pay(prices);
         string[] items = new[] { OnCounter(names[orders - 1]), "select_1", "select_2" }.Take(orders).ToArray();
         foreach (string item in items.Take(orders - 1))
         {
             Hand(item);
         }
-        Assert.Equal(0, State.customer_2);
+        Assert.Equal(level, State.customer_2);
         Hand(items[orders - 1]);
-        Assert.Equal(1, State.customer_2);
+        Assert.Equal((level + 1).ToString(), Get<Text>("deal_customers").text);
+        Run("wait 3");
+        Assert.Equal(3f, Find("LeveCompleted").transform.localPosition.y, 3);
+        Assert.Equal(prices.Sum(), Pref("total_dollar"));
     }
 
     [Fact]
