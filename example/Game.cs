@@ -172,7 +172,7 @@ public class Game
         }
         Transform transform = target.transform;
         Console.WriteLine(name + ": active " + target.activeInHierarchy + ", position " + transform.position + ", scale " + transform.localScale
-            + ", rotation z " + Number(transform.rotation.eulerAngles.z) + ", parent " + (transform.parent?.name ?? "none") + ", tag " + target.tag);
+            + ", rotation z " + Vector3.Number(transform.rotation.eulerAngles.z) + ", parent " + (transform.parent?.name ?? "none") + ", tag " + target.tag);
         if (transform.childCount > 0)
         {
             Console.WriteLine("  children " + string.Join(", ", Enumerable.Range(0, transform.childCount).Select(i => transform.GetChild(i).name)));
@@ -183,21 +183,16 @@ public class Game
         }
     }
 
-    static string Number(float value)
-    {
-        return Math.Round(value, 3).ToString("0.###", System.Globalization.CultureInfo.InvariantCulture);
-    }
-
     static string State(Component component)
     {
         switch (component)
         {
             case SpriteRenderer renderer:
-                return ": enabled " + renderer.enabled + ", sprite " + (renderer.sprite?.name ?? "none") + ", alpha " + Number(renderer.color.a);
+                return ": enabled " + renderer.enabled + ", sprite " + (renderer.sprite?.name ?? "none") + ", alpha " + Vector3.Number(renderer.color.a);
             case Text text:
                 return ": text " + text.text;
             case Image image:
-                return ": enabled " + image.enabled + ", fill " + Number(image.fillAmount) + ", alpha " + Number(image.color.a);
+                return ": enabled " + image.enabled + ", fill " + Vector3.Number(image.fillAmount) + ", alpha " + Vector3.Number(image.color.a);
             case Animator animator:
                 return ": enabled " + animator.enabled + ", playing " + animator.isPlaying;
             case AudioSource audio:

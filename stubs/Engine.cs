@@ -168,7 +168,7 @@ namespace UnityEngine
         /// </summary>
         static void Broadcast(string method)
         {
-            foreach (MonoBehaviour script in Scripts().Where(s => s.started && s.enabled).ToList())
+            foreach (MonoBehaviour script in Scripts().Where(s => s.started).ToList())
             {
                 if (Live(script) && script.enabled)
                 {
@@ -232,7 +232,7 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                Report(script.GetType().Name + "." + method + " on " + script.gameObject.name, e.InnerException);
+                Report(script, method, e.InnerException);
                 return;
             }
             if (result is IEnumerator steps)
@@ -252,7 +252,7 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                Report(routine.owner.GetType().Name + "." + routine.method + " on " + routine.owner.gameObject.name, e);
+                Report(routine.owner, routine.method, e);
                 more = false;
             }
             if (!more)
@@ -262,6 +262,11 @@ namespace UnityEngine
             }
             routine.resumeFrame = frameCount + 1;
             routine.resumeAt = routine.steps.Current is WaitForSeconds wait ? Time.time + wait.seconds : 0;
+        }
+
+        static void Report(MonoBehaviour script, string method, Exception e)
+        {
+            Report(script.GetType().Name + "." + method + " on " + script.gameObject.name, e);
         }
 
         internal static void Report(string source, Exception e)
