@@ -16,6 +16,7 @@ public class Drag : MonoBehaviour
     private Vector3 offset;
     void OnMouseDown()
     {
+        screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         // Storing the gap between the object and the pointer keeps the grab point under the
         // cursor, so the object does not jump when a drag starts.
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));

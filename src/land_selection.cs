@@ -44,7 +44,7 @@ public class land_selection : MonoBehaviour {
 
         else if (GameManager.Instance.slctlevel == 27)
         {
-            if (btn3.GetComponent<Button>().enabled == false)
+            if (btn4.GetComponent<Button>().enabled == false)
             {
                 if (PlayerPrefs.GetInt("leveleinfo_1") < 4)
                 {
@@ -55,7 +55,7 @@ public class land_selection : MonoBehaviour {
 
         else if (GameManager.Instance.slctlevel == 38)
         {
-            if (btn3.GetComponent<Button>().enabled == false)
+            if (btn5.GetComponent<Button>().enabled == false)
             {
                 if (PlayerPrefs.GetInt("leveleinfo_1") < 5)
                 {
@@ -65,7 +65,7 @@ public class land_selection : MonoBehaviour {
         }
         else if (GameManager.Instance.slctlevel == 48)
         {
-            if (btn3.GetComponent<Button>().enabled == false)
+            if (btn6.GetComponent<Button>().enabled == false)
             {
                 if (PlayerPrefs.GetInt("leveleinfo_1") < 6)
                 {

@@ -56,9 +56,11 @@ public class selection_scene : MonoBehaviour
         GameManager.Instance.customer_1 = GameManager.Instance.slctlevel+1;
         if (GameManager.Instance.slctlevel < 5)
         {
-            // Levels below 5 always reset the unlocked item count to 3, whatever was stored
-            // before.
-            PlayerPrefs.SetInt("noOfUnlockedItems", 3);
+            // Levels below 5 raise the unlocked item count to 3 when fewer are stored.
+            if (PlayerPrefs.GetInt("noOfUnlockedItems") < 3)
+            {
+                PlayerPrefs.SetInt("noOfUnlockedItems", 3);
+            }
             Debug.Log("unlocked items = " + PlayerPrefs.GetInt("noOfUnlockedItems"));
         }
         else if (GameManager.Instance.slctlevel > 4 && GameManager.Instance.slctlevel < 8)

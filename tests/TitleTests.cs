@@ -58,7 +58,8 @@ public class TitleTests : Play
     }
 
     [Theory]
-    [InlineData(2, 7, 3)]
+    [InlineData(1, 0, 3)]
+    [InlineData(2, 7, 7)]
     [InlineData(6, 3, 4)]
     [InlineData(9, 3, 3)]
     [InlineData(12, 5, 6)]
