@@ -27,7 +27,7 @@ public class Drag : MonoBehaviour
         }
         // OnMouseUp snaps the tool back to this position, which lives in the shared store rather
         // than on this object.
-        GameManager.Instance.is_old_position = gameObject.transform.position;
+        GameManager.Instance.drag_start_position = gameObject.transform.position;
         // Each tool's behaviour is picked by its GameObject name. Renaming a scene object drops
         // its effects, and a missing object makes GameObject.Find return null and throws.
         if (gameObject.transform.name == "packet_1")
@@ -71,7 +71,7 @@ public class Drag : MonoBehaviour
 
         // The snap-back runs after ActionUpEvent, so handlers still see the position where the
         // tool was dropped.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        gameObject.transform.position = GameManager.Instance.drag_start_position;
         if (gameObject.transform.name == "packet_1")
         {
             // Tweening z back to 0 undoes the 45-degree tilt from OnMouseDown over the same 1

@@ -14,14 +14,14 @@ public class GameManager
     /// <summary>
     /// Drag writes this on press and reads it on release.
     /// </summary>
-    public Vector3 is_old_position;
-    public int index;
-    public int index_2;
-    public int index_3;
-    public int index_4;
-    public int index_5;
-    public int index_6;
-    public int index_7;
+    public Vector3 drag_start_position;
+    public int order_index;
+    public int price_index;
+    public int order_index_2;
+    public int order_index_3;
+    public int price_index_2;
+    public int price_index_3;
+    public int character_index;
     public bool particle_check;
     public bool character_control;
     public string charcter_name;
@@ -68,10 +68,10 @@ public class GameManager
     public float secondsCount = 60f;
     public float minuteCount;
     public int num;
-    public bool y;
+    public bool timer_paused;
     public int customer_count;
-    public int customer_1;
-    public int customer_2;
+    public int customers_in_level;
+    public int customers_served;
     public int slctlevel;
     public int slctlevel2;
     public int dual_counter;

@@ -16,11 +16,11 @@ public class counter_scene : MonoBehaviour {
 
 
 	/// <summary>
-	/// currentPoint_2, _5 and _6 hold the price packets for the first, second and third order.
-	/// Their indexes in GameManager (index_2, index_5, index_6) are what the calculator answers are
+	/// price_packet, _2 and _3 hold the price packets for the first, second and third order.
+	/// Their indexes in GameManager (price_index, _2 and _3) are what the calculator answers are
 	/// checked against.
 	/// </summary>
-	GameObject currentPoint_1,currentPoint_2,currentPoint_3,currentPoint_4,currentPoint_5,currentPoint_6,current_point_7;
+	GameObject order_item,price_packet,order_item_2,order_item_3,price_packet_2,price_packet_3,character;
 	/// <summary>
 	/// Guards the Update branch for three-order levels so it runs once when the second price is
 	/// entered, not on every frame while calulator_count stays at 2.
@@ -44,7 +44,7 @@ public class counter_scene : MonoBehaviour {
 	public List<GameObject> cart = new List <GameObject>();
 	/// <summary>
 	/// Start order matters: character_select must run before the fresh-visit branch, because that
-	/// branch reads current_point_7.
+	/// branch reads character.
 	/// </summary>
 	void Start () {
 
@@ -61,12 +61,12 @@ public class counter_scene : MonoBehaviour {
 			GameManager.Instance.failed = false;
 			GameManager.Instance.minuteCount = GameManager.Instance.slctlevel+2;
 			GameManager.Instance.secondsCount = 59;
-			GameManager.Instance.customer_1 = GameManager.Instance.slctlevel + 1;
+			GameManager.Instance.customers_in_level = GameManager.Instance.slctlevel + 1;
 			num = 0;
 		}
 
 		// Orders are shown after a 0.1 s delay. order_2 and order_3 compare against
-		// GameManager.index, which order has just set, so this one must run first.
+		// GameManager.order_index, which order has just set, so this one must run first.
 		Invoke ("order", 0.1f);
 
 		// Levels 8 and up get a second simultaneous order.
@@ -85,13 +85,13 @@ public class counter_scene : MonoBehaviour {
 			PlayerPrefs.SetInt ("noOfPackets", 9);
 		}
 		// Return from picking produce. A random price packet is chosen and attached to the item of
-		// the one selected flag that is set. Prices for the first order use index_2.
+		// the one selected flag that is set. Prices for the first order use price_index.
 		if (GameManager.Instance.move_back_to_counter == true) {
 
-			// index_2 + 1 is the price the player must type for this item on the calculator.
-			GameManager.Instance.index_2 = UnityEngine.Random.Range (0, PlayerPrefs.GetInt ("noOfPackets"));
-			currentPoint_2 = packets [GameManager.Instance.index_2];
-			GameObject.Find (currentPoint_2.name).GetComponent<SpriteRenderer> ().enabled = true;
+			// price_index + 1 is the price the player must type for this item on the calculator.
+			GameManager.Instance.price_index = UnityEngine.Random.Range (0, PlayerPrefs.GetInt ("noOfPackets"));
+			price_packet = packets [GameManager.Instance.price_index];
+			GameObject.Find (price_packet.name).GetComponent<SpriteRenderer> ().enabled = true;
 			GameManager.Instance.move_back_to_counter = false;
 			// The cart is placed straight at its stop position instead of driving in again.
 			GameObject.Find (GameManager.Instance.charcter_name).transform.localPosition =new Vector3(-2.26f,-2.56f,0f);
@@ -106,105 +106,105 @@ public class counter_scene : MonoBehaviour {
 				GameObject.Find ("fruit").AddComponent<Drag> ();
 				GameObject.Find ("fruit").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_1";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("fruit").transform;
 			} else if (GameManager.Instance.flower_selected == true) {
 				GameManager.Instance.flower_selected = false;
 				GameObject.Find ("flower").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower").AddComponent<Drag> ();
 				GameObject.Find ("flower").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_1";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("flower").transform;
 			} else if (GameManager.Instance.veg_selected == true) {
 				GameManager.Instance.veg_selected = false;
 				GameObject.Find ("vegetable").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable").AddComponent<Drag> ();
 				GameObject.Find ("vegetable").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "vegetable_1";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("vegetable").transform;
 			} else if (GameManager.Instance.fruit_selected_2 == true) {
 				GameManager.Instance.fruit_selected_2 = false;
 				GameObject.Find ("fruit_b").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("fruit_b").AddComponent<Drag> ();
 				GameObject.Find ("fruit_b").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_2";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_b").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("fruit_b").transform;
 			} else if (GameManager.Instance.flower_selected_2 == true) {
 				GameManager.Instance.flower_selected_2 = false;
 				GameObject.Find ("flower_b").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_b").AddComponent<Drag> ();
 				GameObject.Find ("flower_b").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_2";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_b").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("flower_b").transform;
 			} else if (GameManager.Instance.veg_selected_2 == true) {
 				GameManager.Instance.veg_selected_2 = false;
 				GameObject.Find ("vegetable_b").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_b").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_b").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "vegetable_2";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable_b").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("vegetable_b").transform;
 			} else if (GameManager.Instance.fruit_selected_3 == true) {
 				GameManager.Instance.fruit_selected_3 = false;
 				GameObject.Find ("fruit_c").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("fruit_c").AddComponent<Drag> ();
 				GameObject.Find ("fruit_c").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_3";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_c").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("fruit_c").transform;
 			} else if (GameManager.Instance.flower_selected_3 == true) {
 				GameManager.Instance.flower_selected_3 = false;
 				GameObject.Find ("flower_c").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_c").AddComponent<Drag> ();
 				GameObject.Find ("flower_c").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_3";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_c").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("flower_c").transform;
 			} else if (GameManager.Instance.veg_selected_3 == true) {
 				GameManager.Instance.veg_selected_3 = false;
 				GameObject.Find ("vegetable_c").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_c").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_c").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "vegetable_3";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable_c").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("vegetable_c").transform;
 			} else if (GameManager.Instance.fruit_selected_4 == true) {
 				GameManager.Instance.fruit_selected_4 = false;
 				GameObject.Find ("fruit_d").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("fruit_d").AddComponent<Drag> ();
 				GameObject.Find ("fruit_d").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_4";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_d").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("fruit_d").transform;
 			} else if (GameManager.Instance.flower_selected_4 == true) {
 				GameManager.Instance.flower_selected_4 = false;
 				GameObject.Find ("flower_d").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_d").AddComponent<Drag> ();
 				GameObject.Find ("flower_d").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_4";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_d").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("flower_d").transform;
 			} else if (GameManager.Instance.veg_selected_4 == true) {
 				GameManager.Instance.veg_selected_4 = false;
 				GameObject.Find ("vegetable_d").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_d").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_d").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "vegetable_4";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable_d").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("vegetable_d").transform;
 			} else if (GameManager.Instance.fruit_selected_5 == true) {
 				GameManager.Instance.fruit_selected_5 = false;
 				GameObject.Find ("fruit_e").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("fruit_e").AddComponent<Drag> ();
 				GameObject.Find ("fruit_e").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_5";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_e").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("fruit_e").transform;
 			} else if (GameManager.Instance.flower_selected_5 == true) {
 				GameManager.Instance.flower_selected_5 = false;
 				GameObject.Find ("flower_e").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_e").AddComponent<Drag> ();
 				GameObject.Find ("flower_e").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_5";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_e").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("flower_e").transform;
 			} else if (GameManager.Instance.veg_selected_5 == true) {
 				GameManager.Instance.veg_selected_5 = false;
 				GameObject.Find ("vegetable_e").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_e").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_e").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "vegetable_5";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable_e").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("vegetable_e").transform;
 			}
 				else if (GameManager.Instance.fruit_selected_6 == true) {
 				GameManager.Instance.fruit_selected_6 = false;
@@ -212,21 +212,21 @@ public class counter_scene : MonoBehaviour {
 				GameObject.Find ("fruit_f").AddComponent<Drag> ();
 				GameObject.Find ("fruit_f").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "fruit_6";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("fruit_f").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("fruit_f").transform;
 			} else if (GameManager.Instance.flower_selected_6 == true) {
 				GameManager.Instance.flower_selected_6 = false;
 				GameObject.Find ("flower_f").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("flower_f").AddComponent<Drag> ();
 				GameObject.Find ("flower_f").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "flower_6";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("flower_f").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("flower_f").transform;
 			} else if (GameManager.Instance.veg_selected_6 == true) {
 				GameManager.Instance.veg_selected_6 = false;
 				GameObject.Find ("vegetable_f").GetComponent<SpriteRenderer> ().enabled = true; 
 				GameObject.Find ("vegetable_f").AddComponent<Drag> ();
 				GameObject.Find ("vegetable_f").GetComponent<BoxCollider> ().isTrigger = true;
 				GameManager.Instance.item_name = "vegetable_6";
-				GameObject.Find (currentPoint_2.name).transform.parent = GameObject.Find("vegetable_f").transform;
+				GameObject.Find (price_packet.name).transform.parent = GameObject.Find("vegetable_f").transform;
 			}
 			// Two-order levels: the serve button comes back for the next order. The first item
 			// served is remembered in first_order so Update can show it again when both are done.
@@ -265,7 +265,7 @@ public class counter_scene : MonoBehaviour {
 				num = 1;
 				// stop_anim is called when the move finishes, to freeze the walking animation at
 				// the counter.
-				iTween.MoveTo (GameObject.Find (current_point_7.name), iTween.Hash ("x", -2.26f, "time", 2, "easetype", iTween.EaseType.linear,"islocal",true,"onComplete","stop_anim","onCompleteTarget",this.gameObject));
+				iTween.MoveTo (GameObject.Find (character.name), iTween.Hash ("x", -2.26f, "time", 2, "easetype", iTween.EaseType.linear,"islocal",true,"onComplete","stop_anim","onCompleteTarget",this.gameObject));
 			} else {
 				GameObject.Find (GameManager.Instance.charcter_name).transform.localPosition =new Vector3(-2.26f,-2.56f,0f);
 				GameObject.Find (GameManager.Instance.charcter_name).GetComponent<Animator> ().Stop ();
@@ -273,8 +273,8 @@ public class counter_scene : MonoBehaviour {
 
 		}
 			// Shared customer counters are copied to the labels every time the scene starts.
-			total_customer.text = GameManager.Instance.customer_1.ToString ();
-			deal_customers.text = GameManager.Instance.customer_2.ToString ();
+			total_customer.text = GameManager.Instance.customers_in_level.ToString ();
+			deal_customers.text = GameManager.Instance.customers_served.ToString ();
 	}
 
 
@@ -284,7 +284,7 @@ public class counter_scene : MonoBehaviour {
 	/// </summary>
 	public static int num=0;
 	public void stop_anim(){
-		GameObject.Find (current_point_7.name).GetComponent<Animator> ().Stop ();
+		GameObject.Find (character.name).GetComponent<Animator> ().Stop ();
 	}
 	// Update is called once per frame
 	void Update () {
@@ -327,11 +327,11 @@ public class counter_scene : MonoBehaviour {
 					GameObject.Find("select_1").GetComponent<SpriteRenderer>().sortingLayerName="layer_2";
 					GameObject.Find("select_1").AddComponent<Drag>();
 					GameObject.Find("select_1").GetComponent<BoxCollider>().isTrigger=true;
-					// index_5 + 1 is the second price the calculator accepts.
-					GameManager.Instance.index_5 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfPackets")); 
-					currentPoint_5 = packets_2[GameManager.Instance.index_5];
-					GameObject.Find(currentPoint_5.name).GetComponent<SpriteRenderer>().enabled = true;
-					GameObject.Find(currentPoint_5.name).transform.parent = GameObject.Find("select_1").transform;
+					// price_index_2 + 1 is the second price the calculator accepts.
+					GameManager.Instance.price_index_2 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfPackets")); 
+					price_packet_2 = packets_2[GameManager.Instance.price_index_2];
+					GameObject.Find(price_packet_2.name).GetComponent<SpriteRenderer>().enabled = true;
+					GameObject.Find(price_packet_2.name).transform.parent = GameObject.Find("select_1").transform;
 					GameManager.Instance.order_record = false;
 					GameManager.Instance.order_record_2 = false;
 					GameManager.Instance.order_record_3 = false;
@@ -349,19 +349,19 @@ public class counter_scene : MonoBehaviour {
 					GameObject.Find("select_1").GetComponent<SpriteRenderer>().sortingLayerName="layer_2";
 					GameObject.Find("select_1").AddComponent<Drag>();
 					GameObject.Find("select_1").GetComponent<BoxCollider>().isTrigger=true;
-					GameManager.Instance.index_5 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfPackets")); 
-					currentPoint_5 = packets_2[GameManager.Instance.index_5];
-					GameObject.Find(currentPoint_5.name).GetComponent<SpriteRenderer>().enabled = true;
-					GameObject.Find(currentPoint_5.name).transform.parent = GameObject.Find("select_1").transform;
+					GameManager.Instance.price_index_2 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfPackets")); 
+					price_packet_2 = packets_2[GameManager.Instance.price_index_2];
+					GameObject.Find(price_packet_2.name).GetComponent<SpriteRenderer>().enabled = true;
+					GameObject.Find(price_packet_2.name).transform.parent = GameObject.Find("select_1").transform;
 					GameObject.Find("select_2").GetComponent<SpriteRenderer>().sprite = GameObject.Find(GameManager.Instance.second_order).GetComponent<SpriteRenderer>().sprite;	
 					GameObject.Find("select_2").GetComponent<SpriteRenderer>().sortingLayerName="layer_2";
 					GameObject.Find("select_2").AddComponent<Drag>();
 					GameObject.Find("select_2").GetComponent<BoxCollider>().isTrigger=true;
-					// index_6 + 1 is the third accepted price.
-					GameManager.Instance.index_6 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfPackets")); 
-					currentPoint_6 = packets_3[GameManager.Instance.index_6];
-					GameObject.Find(currentPoint_6.name).GetComponent<SpriteRenderer>().enabled = true;
-					GameObject.Find(currentPoint_6.name).transform.parent = GameObject.Find("select_2").transform;
+					// price_index_3 + 1 is the third accepted price.
+					GameManager.Instance.price_index_3 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfPackets")); 
+					price_packet_3 = packets_3[GameManager.Instance.price_index_3];
+					GameObject.Find(price_packet_3.name).GetComponent<SpriteRenderer>().enabled = true;
+					GameObject.Find(price_packet_3.name).transform.parent = GameObject.Find("select_2").transform;
 					GameManager.Instance.order_record = false;
 					GameManager.Instance.order_record_2 = false;
 					GameManager.Instance.order_record_3 = false;
@@ -376,8 +376,8 @@ public class counter_scene : MonoBehaviour {
 	/// </summary>
 	public void counter_to_plot () {
 
-		// y is cleared before leaving.
-		GameManager.Instance.y = false;
+		// timer_paused is cleared before leaving.
+		GameManager.Instance.timer_paused = false;
 		iTween.MoveTo (GameObject.Find ("Button"), iTween.Hash ("x", 6, "easetype", iTween.EaseType.linear, "speed",100));
 		Invoke ("hello", 2f);
 		GameObject.Find ("Hit_02 (1)").GetComponent<ParticleSystem> ().Play ();
@@ -397,9 +397,9 @@ public class counter_scene : MonoBehaviour {
 	/// picked. The chosen name is stored because other scenes and Start find the character by it.
 	/// </summary>
 	public void character_select(){
-		GameManager.Instance.index_7 = UnityEngine.Random.Range(0,2); 
-		current_point_7 = cart[GameManager.Instance.index_7];
-		GameManager.Instance.charcter_name = current_point_7.name;
+		GameManager.Instance.character_index = UnityEngine.Random.Range(0,2); 
+		character = cart[GameManager.Instance.character_index];
+		GameManager.Instance.charcter_name = character.name;
 	}
 
 
@@ -415,14 +415,14 @@ public class counter_scene : MonoBehaviour {
 			GameManager.Instance.order_record = true;
 			// The upper bound is exclusive, so noOfUnlockedItems must not exceed
 			// unlocked_items.Count.
-			GameManager.Instance.index = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfUnlockedItems"));
-			currentPoint_1 = unlocked_items[GameManager.Instance.index];	
+			GameManager.Instance.order_index = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfUnlockedItems"));
+			order_item = unlocked_items[GameManager.Instance.order_index];	
 
-			GameObject.Find("sprite_1").GetComponent<SpriteRenderer>().sprite=currentPoint_1.GetComponent<SpriteRenderer>().sprite;
+			GameObject.Find("sprite_1").GetComponent<SpriteRenderer>().sprite=order_item.GetComponent<SpriteRenderer>().sprite;
 			iTween.MoveTo (GameObject.Find ("Button"), iTween.Hash ("x", 4, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
 
 			// The name that a served item's item_name must equal to complete this order.
-			GameManager.Instance.random_item_name = currentPoint_1.name;
+			GameManager.Instance.random_item_name = order_item.name;
 
 
 		} 	else if (GameManager.Instance.slctlevel > 7) {
@@ -441,44 +441,44 @@ public class counter_scene : MonoBehaviour {
 					iTween.MoveTo (GameObject.Find ("Button"), iTween.Hash ("x", 4, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
 			} else {
 				// No match: the icon is shown again unless this order was already completed.
-				currentPoint_1 = unlocked_items[GameManager.Instance.index];	
+				order_item = unlocked_items[GameManager.Instance.order_index];	
 				if (GameManager.Instance.first_order_complete == false) {
 					Debug.Log ("adfwf");
-					GameObject.Find("sprite_1").GetComponent<SpriteRenderer>().sprite=currentPoint_1.GetComponent<SpriteRenderer>().sprite;}}
+					GameObject.Find("sprite_1").GetComponent<SpriteRenderer>().sprite=order_item.GetComponent<SpriteRenderer>().sprite;}}
 
 
 			} else {
-				currentPoint_1 = unlocked_items[GameManager.Instance.index];	
-				GameObject.Find("sprite_1").GetComponent<SpriteRenderer>().sprite=currentPoint_1.GetComponent<SpriteRenderer>().sprite;
+				order_item = unlocked_items[GameManager.Instance.order_index];	
+				GameObject.Find("sprite_1").GetComponent<SpriteRenderer>().sprite=order_item.GetComponent<SpriteRenderer>().sprite;
 		}
 
 
 		}
 
 		/// <summary>
-		/// Second order on levels 8 and up. It follows the same pattern as order, using index_3,
-		/// sprite_2 and random_item_name_2.
+		/// Second order on levels 8 and up. It follows the same pattern as order, using
+		/// order_index_2, sprite_2 and random_item_name_2.
 		/// </summary>
 		public void order_2 (){
 			
 			if (GameManager.Instance.order_record_2==false) {
 			GameManager.Instance.order_record_2 = true;
-			GameManager.Instance.index_3 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfUnlockedItems"));
-				currentPoint_3 = unlocked_items[GameManager.Instance.index_3];	
+			GameManager.Instance.order_index_2 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfUnlockedItems"));
+				order_item_2 = unlocked_items[GameManager.Instance.order_index_2];	
 
 
 				// The second order must differ from the first. On a clash it rerolls by calling
 				// itself, so at least two unlocked items are needed for this to end.
-				if (GameManager.Instance.index == GameManager.Instance.index_3) {
+				if (GameManager.Instance.order_index == GameManager.Instance.order_index_2) {
 					Debug.Log ("hello_2");
 					GameManager.Instance.order_record_2 = false;
 					order_2 ();
 				} else {
 					
-					GameObject.Find ("sprite_2").GetComponent<SpriteRenderer> ().sprite = currentPoint_3.GetComponent<SpriteRenderer> ().sprite;
+					GameObject.Find ("sprite_2").GetComponent<SpriteRenderer> ().sprite = order_item_2.GetComponent<SpriteRenderer> ().sprite;
 					iTween.MoveTo (GameObject.Find ("Button"), iTween.Hash ("x", 4, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
 
-					GameManager.Instance.random_item_name_2 = currentPoint_3.name;
+					GameManager.Instance.random_item_name_2 = order_item_2.name;
 
 				}
 			} else if (GameManager.Instance.slctlevel > 7) {
@@ -493,15 +493,15 @@ public class counter_scene : MonoBehaviour {
 					GameObject.Find ("sprite_2").GetComponent<SpriteRenderer> ().sprite = null;
 					iTween.MoveTo (GameObject.Find ("Button"), iTween.Hash ("x", 4, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
 				} else {
-					currentPoint_3 = unlocked_items[GameManager.Instance.index_3];	
+					order_item_2 = unlocked_items[GameManager.Instance.order_index_2];	
 					if (GameManager.Instance.second_order_complete == false) {
 						
-						GameObject.Find("sprite_2").GetComponent<SpriteRenderer>().sprite=currentPoint_3.GetComponent<SpriteRenderer>().sprite;}}
+						GameObject.Find("sprite_2").GetComponent<SpriteRenderer>().sprite=order_item_2.GetComponent<SpriteRenderer>().sprite;}}
 
 
 			} else {
-				currentPoint_3 = unlocked_items[GameManager.Instance.index_3];	
-				GameObject.Find("sprite_2").GetComponent<SpriteRenderer>().sprite=currentPoint_3.GetComponent<SpriteRenderer>().sprite;
+				order_item_2 = unlocked_items[GameManager.Instance.order_index_2];	
+				GameObject.Find("sprite_2").GetComponent<SpriteRenderer>().sprite=order_item_2.GetComponent<SpriteRenderer>().sprite;
 		
 		}
 
@@ -510,28 +510,28 @@ public class counter_scene : MonoBehaviour {
 
 
 		/// <summary>
-		/// Third order on levels 16 and up, using index_4, sprite_3 and random_item_name_3.
+		/// Third order on levels 16 and up, using order_index_3, sprite_3 and random_item_name_3.
 		/// </summary>
 		public void order_3 (){
 			
 			if (GameManager.Instance.order_record_3==false) {
 				GameManager.Instance.order_record_3 = true;
-				GameManager.Instance.index_4 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfUnlockedItems"));
-				currentPoint_4 = unlocked_items[GameManager.Instance.index_4];	
+				GameManager.Instance.order_index_3 = UnityEngine.Random.Range(0,PlayerPrefs.GetInt("noOfUnlockedItems"));
+				order_item_3 = unlocked_items[GameManager.Instance.order_index_3];	
 
 
 			// Rerolls until the first, second and third orders are all different, so at least
 			// three unlocked items are needed for this to end.
-			if (GameManager.Instance.index == GameManager.Instance.index_3 || GameManager.Instance.index == GameManager.Instance.index_4 || GameManager.Instance.index_4 == GameManager.Instance.index_3) {
+			if (GameManager.Instance.order_index == GameManager.Instance.order_index_2 || GameManager.Instance.order_index == GameManager.Instance.order_index_3 || GameManager.Instance.order_index_3 == GameManager.Instance.order_index_2) {
 				Debug.Log ("hello_3");
 				GameManager.Instance.order_record_3 = false;
 				order_3 ();
 			} else {
 				
-				GameObject.Find ("sprite_3").GetComponent<SpriteRenderer> ().sprite = currentPoint_4.GetComponent<SpriteRenderer> ().sprite;
+				GameObject.Find ("sprite_3").GetComponent<SpriteRenderer> ().sprite = order_item_3.GetComponent<SpriteRenderer> ().sprite;
 				iTween.MoveTo (GameObject.Find ("Button"), iTween.Hash ("x", 4, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
 
-				GameManager.Instance.random_item_name_3 = currentPoint_4.name;
+				GameManager.Instance.random_item_name_3 = order_item_3.name;
 			}
 				
 			}
@@ -549,15 +549,15 @@ public class counter_scene : MonoBehaviour {
 					GameObject.Find ("sprite_3").GetComponent<SpriteRenderer> ().sprite = null;
 					iTween.MoveTo (GameObject.Find ("Button"), iTween.Hash ("x", 4, "easetype", iTween.EaseType.easeInOutBounce, "time", 1));
 				} else {
-					currentPoint_4 = unlocked_items[GameManager.Instance.index_4];	
+					order_item_3 = unlocked_items[GameManager.Instance.order_index_3];	
 					if (GameManager.Instance.third_order_complete == false) {
 						
-						GameObject.Find("sprite_3").GetComponent<SpriteRenderer>().sprite=currentPoint_4.GetComponent<SpriteRenderer>().sprite;}}
+						GameObject.Find("sprite_3").GetComponent<SpriteRenderer>().sprite=order_item_3.GetComponent<SpriteRenderer>().sprite;}}
 
 
 			} else {
-				currentPoint_4 = unlocked_items[GameManager.Instance.index_4];	
-				GameObject.Find("sprite_3").GetComponent<SpriteRenderer>().sprite=currentPoint_4.GetComponent<SpriteRenderer>().sprite;
+				order_item_3 = unlocked_items[GameManager.Instance.order_index_3];	
+				GameObject.Find("sprite_3").GetComponent<SpriteRenderer>().sprite=order_item_3.GetComponent<SpriteRenderer>().sprite;
 			}
 
 		}
@@ -579,11 +579,11 @@ public class counter_scene : MonoBehaviour {
 			GameObject.Find("btn_" + i).GetComponent<Animator>().enabled = false;
 		}
 
-			// One-order levels: the digit must equal the packet price index_2 + 1. Example:
-			// index_2 = 4 expects 5. On a match, the notes are laid out and the cash button is
+			// One-order levels: the digit must equal the packet price, price_index + 1. Example:
+			// price_index = 4 expects 5. On a match, the notes are laid out and the cash button is
 			// enabled. Otherwise a hint shows and the digits unlock.
 			if (GameManager.Instance.slctlevel < 8) {
-				if (number == GameManager.Instance.index_2 + 1){
+				if (number == GameManager.Instance.price_index + 1){
 			
 					cash_counter ();
 					GameObject.Find("btn_cash").GetComponent<Animator>().enabled = true;
@@ -600,7 +600,7 @@ public class counter_scene : MonoBehaviour {
 					}
 
 			} else if ((GameManager.Instance.slctlevel > 7) && (GameManager.Instance.slctlevel <16)) {
-				if (number == GameManager.Instance.index_2 + 1 || number == GameManager.Instance.index_5 + 1){
+				if (number == GameManager.Instance.price_index + 1 || number == GameManager.Instance.price_index_2 + 1){
 
 					GameManager.Instance.calulator_count = GameManager.Instance.calulator_count + 1;
 
@@ -619,7 +619,7 @@ public class counter_scene : MonoBehaviour {
 					}
 				}
 		} else  if ((GameManager.Instance.slctlevel > 15) && (GameManager.Instance.slctlevel <=50)) {
-			if (number == GameManager.Instance.index_2 + 1 || number == GameManager.Instance.index_5 + 1 || number == GameManager.Instance.index_6 + 1){
+			if (number == GameManager.Instance.price_index + 1 || number == GameManager.Instance.price_index_2 + 1 || number == GameManager.Instance.price_index_3 + 1){
 
 				GameManager.Instance.calulator_count = GameManager.Instance.calulator_count + 1;
 
@@ -667,13 +667,13 @@ public class counter_scene : MonoBehaviour {
 
 		/// <summary>
 		/// Checks the sum typed so far. With prices being index + 1, the expected total for two
-		/// orders is index_2 + index_5 + 2. Example: indexes 2 and 5 give 3 + 6 = 9.
+		/// orders is price_index + price_index_2 + 2. Example: indexes 2 and 5 give 3 + 6 = 9.
 		/// </summary>
 		public void total(){
 		if (GameManager.Instance.slctlevel > 7 && GameManager.Instance.slctlevel <16) {
 				
 				number = temp + number;
-		number_2 = GameManager.Instance.index_2 + GameManager.Instance.index_5 + 2;
+		number_2 = GameManager.Instance.price_index + GameManager.Instance.price_index_2 + 2;
 				if (number == number_2) {
 					input_text.text = number.ToString ();
 					GameObject.Find ("+").GetComponent<Button> ().enabled = false;
@@ -706,7 +706,7 @@ public class counter_scene : MonoBehaviour {
 						// Example: indexes 2, 5 and 8 give 3 + 6 + 9 = 18. With 9 packets the
 						// largest possible total is 27, which is the highest amount enter_cash
 						// pays out.
-						number_2 = GameManager.Instance.index_2 + GameManager.Instance.index_5 + GameManager.Instance.index_6+3;
+						number_2 = GameManager.Instance.price_index + GameManager.Instance.price_index_2 + GameManager.Instance.price_index_3+3;
 						if (number == number_2) {
 							
 							input_text.text = number.ToString ();

@@ -59,7 +59,7 @@ public class land_4 : MonoBehaviour {
     /// </summary>
     public void scene()
     {
-        GameManager.Instance.y = true;
+        GameManager.Instance.timer_paused = true;
         GameObject.Find("click_4 (1)").GetComponent<AudioSource>().Play();
         Invoke("hello", 1f);
         

@@ -412,7 +412,7 @@ public class on_mousdown : MonoBehaviour {
 			GameManager.Instance.veg_selected_6 = false;
 
 			GameManager.Instance.move_back_to_counter = false;
-			GameManager.Instance.customer_2 = 0;
+			GameManager.Instance.customers_served = 0;
 
 			GameManager.Instance.dual_counter = 0;
 
@@ -434,9 +434,9 @@ public class on_mousdown : MonoBehaviour {
 			
 			GameObject.Find ("Hit_02").GetComponent<ParticleSystem> ().Play ();
 
-			// y stays true while the extra time window is open; each purchase below sets it back
-			// to false.
-			GameManager.Instance.y = true;
+			// timer_paused stays true while the extra time window is open; each purchase below
+			// sets it back to false.
+			GameManager.Instance.timer_paused = true;
 
 			iTween.MoveTo (GameObject.Find ("timSaveWindow"), iTween.Hash("y",30f,"islocal",true,"easetype", iTween.EaseType.easeInOutBounce,"time",1));
 			
@@ -463,7 +463,7 @@ public class on_mousdown : MonoBehaviour {
 				// This button's collider stays off until collider_1 runs two seconds later, which
 				// stops a second purchase during the window slide.
 				gameObject.GetComponent<BoxCollider>().enabled = false;
-				GameManager.Instance.y = false;
+				GameManager.Instance.timer_paused = false;
 				iTween.MoveTo (GameObject.Find ("timSaveWindow"), iTween.Hash("y",-6.25f,"easetype", iTween.EaseType.easeInOutBounce,"time",1));
 				GameManager.Instance.first_extra = true;
 				// Invoke looks up the method by name, so renaming collider_1 stops all three
@@ -488,7 +488,7 @@ public class on_mousdown : MonoBehaviour {
 				PlayerPrefs.SetInt("total_coins",(PlayerPrefs.GetInt("total_coins") - 4));
 
 				gameObject.GetComponent<BoxCollider>().enabled = false;
-				GameManager.Instance.y = false;
+				GameManager.Instance.timer_paused = false;
 				iTween.MoveTo (GameObject.Find ("timSaveWindow"), iTween.Hash("y",-6.25f,"easetype", iTween.EaseType.easeInOutBounce,"time",1));
 				GameManager.Instance.second_extra = true;
 				Invoke("collider_1",2f);
@@ -510,7 +510,7 @@ public class on_mousdown : MonoBehaviour {
 				PlayerPrefs.SetInt("total_coins",(PlayerPrefs.GetInt("total_coins") - 6));
 
 				gameObject.GetComponent<BoxCollider>().enabled = false;
-				GameManager.Instance.y = false;
+				GameManager.Instance.timer_paused = false;
 				iTween.MoveTo (GameObject.Find ("timSaveWindow"), iTween.Hash("y",-6.25f,"easetype", iTween.EaseType.easeInOutBounce,"time",1));
 				GameManager.Instance.third_extra = true;
 				Invoke("collider_1",2f);
@@ -538,8 +538,8 @@ public class on_mousdown : MonoBehaviour {
 
 		else if(gameObject.transform.name == "next_2"){
 
-			// next_2 only closes the time window. It does not clear y, so the window can move away
-			// while y is still true.
+			// next_2 only closes the time window. It does not clear timer_paused, so the window can
+			// move away while the timer is still paused.
 			iTween.MoveTo (GameObject.Find ("timSaveWindow"), iTween.Hash("y",-6.25f,"easetype", iTween.EaseType.easeInOutBounce,"time",1));
 
 

@@ -265,18 +265,17 @@ public class on_trigger : MonoBehaviour {
 
 						iTween.MoveTo (gameObject, iTween.Hash ("x", 7.39f, "easetype", iTween.EaseType.linear, "time", 2, "islocal", true));
 						GameManager.Instance.character_control = false;
-						GameManager.Instance.customer_2++;
-						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text = GameManager.Instance.customer_1.ToString ();
-						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().deal_customers.text = GameManager.Instance.customer_2.ToString ();
+						GameManager.Instance.customers_served++;
+						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text = GameManager.Instance.customers_in_level.ToString ();
+						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().deal_customers.text = GameManager.Instance.customers_served.ToString ();
 						// An ad is shown after every fourth served customer, from 4 up to 36. Past
 						// 36 no further ads come from here.
-						if (GameManager.Instance.customer_2 == 4 || GameManager.Instance.customer_2 == 8 || GameManager.Instance.customer_2 == 12 || GameManager.Instance.customer_2 == 16 || GameManager.Instance.customer_2 == 20 || GameManager.Instance.customer_2 == 24 || GameManager.Instance.customer_2 == 28 || GameManager.Instance.customer_2 == 32 || GameManager.Instance.customer_2 == 36) 
+						if (GameManager.Instance.customers_served == 4 || GameManager.Instance.customers_served == 8 || GameManager.Instance.customers_served == 12 || GameManager.Instance.customers_served == 16 || GameManager.Instance.customers_served == 20 || GameManager.Instance.customers_served == 24 || GameManager.Instance.customers_served == 28 || GameManager.Instance.customers_served == 32 || GameManager.Instance.customers_served == 36) 
 						{
 							DorbeVan.ShowUnityAd ();
 						}
-						// customer_1 is the number of customers in the level and customer_2 the
-						// number served. When they become equal the level is done.
-						if (GameManager.Instance.customer_1 == GameManager.Instance.customer_2) {
+						// When every customer in the level has been served, the level is done.
+						if (GameManager.Instance.customers_in_level == GameManager.Instance.customers_served) {
 							iTween.Stop (GameObject.Find ("Button"));
 							GameManager.Instance.customer_count = GameManager.Instance.customer_count + 1;
 							// Progress is unlocked only when the level being played is the highest
@@ -287,7 +286,7 @@ public class on_trigger : MonoBehaviour {
 							yield return new WaitForSeconds (2);
 							// The served count is reset only after the wait, so the level-complete
 							// panel still reads the final count.
-							GameManager.Instance.customer_2 = 0;
+							GameManager.Instance.customers_served = 0;
 							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer_2.text = GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text;
 							// Each completed level adds 5 coins.
 							PlayerPrefs.SetInt ("total_coins", PlayerPrefs.GetInt ("total_coins") + 5);
@@ -346,12 +345,12 @@ public class on_trigger : MonoBehaviour {
 					// next customer.
 					if (GameManager.Instance.items_in_trolly_count == 2)
 					{
-						GameManager.Instance.customer_2++;
+						GameManager.Instance.customers_served++;
 						GameManager.Instance.items_in_trolly_count=0;
 						iTween.MoveTo (gameObject, iTween.Hash ("x", 7.39f, "easetype", iTween.EaseType.linear, "time", 2, "islocal", true));
-						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text = GameManager.Instance.customer_1.ToString ();
-						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().deal_customers.text = GameManager.Instance.customer_2.ToString ();
-						if (GameManager.Instance.customer_1 == GameManager.Instance.customer_2) 
+						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text = GameManager.Instance.customers_in_level.ToString ();
+						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().deal_customers.text = GameManager.Instance.customers_served.ToString ();
+						if (GameManager.Instance.customers_in_level == GameManager.Instance.customers_served) 
 						{
 							iTween.Stop (GameObject.Find ("Button"));
 							GameManager.Instance.customer_count = GameManager.Instance.customer_count + 1;
@@ -359,7 +358,7 @@ public class on_trigger : MonoBehaviour {
 								PlayerPrefs.SetInt ("leveleinfo", PlayerPrefs.GetInt ("leveleinfo") + 1);
 							}					
 							yield return new WaitForSeconds (2);
-							GameManager.Instance.customer_2 = 0;
+							GameManager.Instance.customers_served = 0;
 							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer_2.text = GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text;
 							PlayerPrefs.SetInt ("total_coins", PlayerPrefs.GetInt ("total_coins") + 5);
 							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_coins_2.text = PlayerPrefs.GetInt ("total_coins").ToString ();			
@@ -387,12 +386,12 @@ public class on_trigger : MonoBehaviour {
 					// cart, but no customer is ever served.
 					if (GameManager.Instance.items_in_trolly_count == 3)
 					{
-						GameManager.Instance.customer_2++;
+						GameManager.Instance.customers_served++;
 						GameManager.Instance.items_in_trolly_count=0;
 						iTween.MoveTo (gameObject, iTween.Hash ("x", 7.39f, "easetype", iTween.EaseType.linear, "time", 2, "islocal", true));
-						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text = GameManager.Instance.customer_1.ToString ();
-						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().deal_customers.text = GameManager.Instance.customer_2.ToString ();
-						if (GameManager.Instance.customer_1 == GameManager.Instance.customer_2) 
+						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text = GameManager.Instance.customers_in_level.ToString ();
+						GameObject.Find ("counter_scene").GetComponent<counter_scene> ().deal_customers.text = GameManager.Instance.customers_served.ToString ();
+						if (GameManager.Instance.customers_in_level == GameManager.Instance.customers_served) 
 						{
 							iTween.Stop (GameObject.Find ("Button"));
 							GameManager.Instance.customer_count = GameManager.Instance.customer_count + 1;
@@ -400,7 +399,7 @@ public class on_trigger : MonoBehaviour {
 								PlayerPrefs.SetInt ("leveleinfo", PlayerPrefs.GetInt ("leveleinfo") + 1);
 							}					
 							yield return new WaitForSeconds (2);
-							GameManager.Instance.customer_2 = 0;
+							GameManager.Instance.customers_served = 0;
 							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer_2.text = GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_customer.text;
 							PlayerPrefs.SetInt ("total_coins", PlayerPrefs.GetInt ("total_coins") + 5);
 							GameObject.Find ("counter_scene").GetComponent<counter_scene> ().total_coins_2.text = PlayerPrefs.GetInt ("total_coins").ToString ();			

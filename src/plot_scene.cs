@@ -58,7 +58,7 @@ public class plot_scene : MonoBehaviour {
 
 	public void scene()
 	{
-		GameManager.Instance.y = true;
+		GameManager.Instance.timer_paused = true;
 		GameObject.Find ("click_4 (1)").GetComponent <AudioSource>().Play ();
 		// The 1 second delay lets the click sound play before the scene changes.
 		Invoke ("hello", 1f);

@@ -53,7 +53,7 @@ public class selection_scene : MonoBehaviour
         // minutes.
         GameManager.Instance.minuteCount = GameManager.Instance.slctlevel+2;
         // The customer count is the selected level plus one, so level 1 gets 2 customers.
-        GameManager.Instance.customer_1 = GameManager.Instance.slctlevel+1;
+        GameManager.Instance.customers_in_level = GameManager.Instance.slctlevel+1;
         if (GameManager.Instance.slctlevel < 5)
         {
             // Levels below 5 raise the unlocked item count to 3 when fewer are stored.

@@ -23,7 +23,7 @@ public class timer : MonoBehaviour {
 	{
         // While this flag is set the seconds do not count down, though bonuses and the display
         // still update.
-        if (!GameManager.Instance.y)
+        if (!GameManager.Instance.timer_paused)
         {
             GameManager.Instance.secondsCount = GameManager.Instance.secondsCount - Time.deltaTime;
         }       

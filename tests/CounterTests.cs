@@ -71,9 +71,9 @@ public class CounterTests : Play
     public void ToThePlots_ButtonLeavesForLandSelection()
     {
         Counter(1);
-        State.y = true;
+        State.timer_paused = true;
         Run("press Button");
-        Assert.False(State.y);
+        Assert.False(State.timer_paused);
         Run("wait 1.9");
         Assert.Equal(2, Application.loadedLevel);
         Run("wait 0.1");
@@ -90,7 +90,7 @@ public class CounterTests : Play
         Assert.True(Get<BoxCollider>("fruit").isTrigger);
         Assert.Equal("fruit_1", State.item_name);
         Assert.False(State.fruit_selected);
-        GameObject packet = Find("price_" + (State.index_2 + 1));
+        GameObject packet = Find("price_" + (State.price_index + 1));
         Assert.True(packet.GetComponent<SpriteRenderer>().enabled);
         Assert.Equal("fruit", packet.transform.parent.name);
 
@@ -124,8 +124,8 @@ public class CounterTests : Play
     public void Order3_ANewThirdOrderIsNotServedByTheLastHarvest()
     {
         Counter(16, "noOfUnlockedItems=3");
-        State.index = 0;
-        State.index_3 = 1;
+        State.order_index = 0;
+        State.order_index_2 = 1;
         State.order_record_3 = false;
         State.third_order_complete = false;
         State.dual_counter = 0;
@@ -154,11 +154,11 @@ public class CounterTests : Play
         Assert.Equal(0, State.dual_counter);
         Assert.Equal(names[0], Get<SpriteRenderer>("select_1").sprite.name);
         Assert.NotNull(Get<Drag>("select_1"));
-        Assert.Equal("select_1", Find("price_" + (State.index_5 + 1) + "_b").transform.parent.name);
+        Assert.Equal("select_1", Find("price_" + (State.price_index_2 + 1) + "_b").transform.parent.name);
         if (orders == 3)
         {
             Assert.Equal(names[1], Get<SpriteRenderer>("select_2").sprite.name);
-            Assert.Equal("select_2", Find("price_" + (State.index_6 + 1) + "_c").transform.parent.name);
+            Assert.Equal("select_2", Find("price_" + (State.price_index_3 + 1) + "_c").transform.parent.name);
         }
     }
 
@@ -166,7 +166,7 @@ public class CounterTests : Play
     public void Calculator_OneOrder_AWrongDigitShowsTheHint_TheRightOneLaysOutTheNotes()
     {
         Counter(1);
-        State.index_2 = 4;
+        State.price_index = 4;
         Run("press btn_3");
         Assert.True(Get<SpriteRenderer>("enter_correct").enabled);
         Assert.Null(Get<Text>("input_text").text);
@@ -188,8 +188,8 @@ public class CounterTests : Play
     public void Calculator_TwoOrders_AddsBothPrices(int second, bool right)
     {
         Counter(8, "noOfUnlockedItems=4");
-        State.index_2 = 2;
-        State.index_5 = 4;
+        State.price_index = 2;
+        State.price_index_2 = 4;
         Run("press btn_3", "press +", "press btn_" + second);
         Assert.True(Get<Button>("btn_total").enabled);
         Run("press btn_total");
@@ -202,9 +202,9 @@ public class CounterTests : Play
     public void Calculator_ThreeOrders_ShowsThePartialTotal_ThenTakesTheThirdPrice()
     {
         Counter(16, "noOfUnlockedItems=6");
-        State.index_2 = 0;
-        State.index_5 = 1;
-        State.index_6 = 2;
+        State.price_index = 0;
+        State.price_index_2 = 1;
+        State.price_index_3 = 2;
         Run("press btn_1", "press +", "press btn_2", "press btn_total");
         Assert.Equal("3", Get<Text>("input_text").text);
         Assert.True(Get<Button>("+").enabled);
@@ -219,7 +219,7 @@ public class CounterTests : Play
     public void Payment_TheNotesGoIntoTheBox_AndTheEarningsGrow()
     {
         Counter(1);
-        State.index_2 = 4;
+        State.price_index = 4;
         Pay(5);
         Assert.Equal(5, Pref("total_dollar"));
         Assert.Equal(5, State.dollar_earned);
@@ -240,12 +240,12 @@ public class CounterTests : Play
         Counter(1);
         string order = State.random_item_name;
         Return(order);
-        Pay(State.index_2 + 1);
+        Pay(State.price_index + 1);
         Run("down " + OnCounter(order), "to -2.26 -2.56");
         Assert.True(Get<SpriteRenderer>("matching").enabled);
         Assert.Equal("cart", Find(OnCounter(order)).transform.parent.name);
         Run("up", "wait 2.1");
-        Assert.Equal(1, State.customer_2);
+        Assert.Equal(1, State.customers_served);
         Assert.Equal("1", Get<Text>("deal_customers").text);
         Assert.DoesNotContain("ad: video", printed.ToString());
 
@@ -259,14 +259,14 @@ public class CounterTests : Play
     public void Serving_TheFourthAndLastCustomerCompletesTheLevel()
     {
         Counter(3);
-        State.customer_2 = 3;
+        State.customers_served = 3;
         string order = State.random_item_name;
         Return(order);
-        Pay(State.index_2 + 1);
+        Pay(State.price_index + 1);
         Hand(OnCounter(order));
         Run("wait 3");
         Assert.Contains("ad: video", printed.ToString());
-        Assert.Equal(0, State.customer_2);
+        Assert.Equal(0, State.customers_served);
         Assert.Equal(15, Pref("total_coins"));
         Assert.Equal(4, Pref("leveleinfo"));
         Assert.Equal(3f, Find("LeveCompleted").transform.localPosition.y, 3);
@@ -281,13 +281,13 @@ public class CounterTests : Play
         Counter(1);
         string other = new[] { "flower_1", "fruit_1", "vegetable_1" }.First(item => item != State.random_item_name);
         Return(other);
-        Pay(State.index_2 + 1);
+        Pay(State.price_index + 1);
         Run("down " + OnCounter(other), "to -2.26 -2.56", "up");
         Assert.True(Get<SpriteRenderer>("not_matching").enabled);
         Run("wait 2.1");
         Assert.False(Get<SpriteRenderer>("not_matching").enabled);
         Assert.Equal(6.51f, X("calculator"), 3);
-        Assert.Equal(0, State.customer_2);
+        Assert.Equal(0, State.customers_served);
     }
 
     [Theory]
@@ -296,20 +296,20 @@ public class CounterTests : Play
     public void Serving_SeveralOrders_TheLastItemServesTheLastCustomer_AndTheDollarsPaidStay(int level, int orders)
     {
         Counter(level, "noOfUnlockedItems=6");
-        State.customer_2 = level;
+        State.customers_served = level;
         string[] names = Orders.Take(orders).ToArray();
         foreach (string name in names)
         {
             Return(name);
         }
-        int[] prices = new[] { State.index_2, State.index_5, State.index_6 }.Take(orders).Select(index => index + 1).ToArray();
+        int[] prices = new[] { State.price_index, State.price_index_2, State.price_index_3 }.Take(orders).Select(index => index + 1).ToArray();
         Pay(prices);
         string[] items = new[] { OnCounter(names[orders - 1]), "select_1", "select_2" }.Take(orders).ToArray();
         foreach (string item in items.Take(orders - 1))
         {
             Hand(item);
         }
-        Assert.Equal(level, State.customer_2);
+        Assert.Equal(level, State.customers_served);
         Hand(items[orders - 1]);
         Assert.Equal((level + 1).ToString(), Get<Text>("deal_customers").text);
         Run("wait 3");
@@ -325,7 +325,7 @@ public class CounterTests : Play
         State.secondsCount = 30.5f;
         Run("wait 1");
         Assert.Equal("2m:29s", Get<Text>("timer").text);
-        State.y = true;
+        State.timer_paused = true;
         Run("wait 1");
         Assert.Equal("2m:29s", Get<Text>("timer").text);
     }
@@ -337,7 +337,7 @@ public class CounterTests : Play
     public void Timer_AddsTheBonusOnce(string extra, string shown)
     {
         Counter(1);
-        State.y = true;
+        State.timer_paused = true;
         State.minuteCount = 1;
         State.secondsCount = 45;
         typeof(GameManager).GetField(extra).SetValue(State, true);
@@ -364,13 +364,13 @@ public class CounterTests : Play
     {
         Counter(1);
         Run("click save_time", "wait 1");
-        Assert.True(State.y);
+        Assert.True(State.timer_paused);
         Assert.Equal(30f, Find("timSaveWindow").transform.localPosition.y, 3);
         float minutes = State.minuteCount;
 
         Run("click extraTime_2");
         Assert.Equal(6, Pref("total_coins"));
-        Assert.False(State.y);
+        Assert.False(State.timer_paused);
         Assert.False(Get<BoxCollider>("extraTime_2").enabled);
         Run("wait 1");
         Assert.Equal(minutes + 1, State.minuteCount);
@@ -386,12 +386,12 @@ public class CounterTests : Play
         Run("click save_time", "click extraTime_3", "wait 1");
         Assert.Contains("not enough coins", printed.ToString());
         Assert.Equal(5, Pref("total_coins"));
-        Assert.True(State.y);
+        Assert.True(State.timer_paused);
         Assert.Equal(30f, Find("timSaveWindow").transform.localPosition.y, 3);
 
         Run("click next_2", "wait 1");
         Assert.Equal(-6.25f, Y("timSaveWindow"), 3);
-        Assert.True(State.y);
+        Assert.True(State.timer_paused);
     }
 
     [Fact]
@@ -406,15 +406,15 @@ public class CounterTests : Play
     public void Restart_ReplaysTheRoundAsAFailedOne()
     {
         Counter(2);
-        State.customer_2 = 1;
+        State.customers_served = 1;
         State.dual_counter = 1;
         State.veg_selected_4 = true;
         Run("click restart", "wait 1.1");
         Assert.Equal(2, Application.loadedLevel);
         Assert.False(State.failed);
         Assert.Equal(4, State.minuteCount);
-        Assert.Equal(3, State.customer_1);
-        Assert.Equal(0, State.customer_2);
+        Assert.Equal(3, State.customers_in_level);
+        Assert.Equal(0, State.customers_served);
         Assert.Equal(0, State.dual_counter);
         Assert.False(State.veg_selected_4);
         Assert.InRange(State.secondsCount, 58.5f, 59f);

@@ -289,12 +289,12 @@ public class PlotTests : Play
         Assert.True(State.move_back_to_counter);
 
         Run("press counter_btn");
-        Assert.True(State.y);
+        Assert.True(State.timer_paused);
         Run("wait 1.1");
         Assert.Equal(2, Application.loadedLevel);
         Assert.True(Get<SpriteRenderer>("fruit").enabled);
         Assert.Equal("fruit_1", State.item_name);
-        Assert.Equal("fruit", Find("price_" + (State.index_2 + 1)).transform.parent.name);
+        Assert.Equal("fruit", Find("price_" + (State.price_index + 1)).transform.parent.name);
     }
 
     [Fact]
@@ -314,7 +314,7 @@ public class PlotTests : Play
         {
             int slot = new[] { "flower_1", "fruit_1", "vegetable_1" }.ToList().IndexOf(State.random_item_name);
             Grow(1, slot);
-            Run("wait 2", "press btn_" + (State.index_2 + 1), "press btn_cash", "wait 1");
+            Run("wait 2", "press btn_" + (State.price_index + 1), "press btn_cash", "wait 1");
             Run("down " + new[] { "flower", "fruit", "vegetable" }[slot], "to -2.26 -2.56", "up", "wait 4.1");
         }
         Run("wait 1");

@@ -54,7 +54,7 @@ public class TitleTests : Play
         Assert.Equal(1, Application.loadedLevel);
         Run("wait 0.1");
         Assert.Equal(2, Application.loadedLevel);
-        Assert.Equal(4, State.customer_1);
+        Assert.Equal(4, State.customers_in_level);
     }
 
     [Theory]
