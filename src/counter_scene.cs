@@ -25,15 +25,15 @@ public class counter_scene : MonoBehaviour {
 	/// Guards the Update branch for three-order levels so it runs once when the second price is
 	/// entered, not on every frame while calulator_count stays at 2.
 	/// </summary>
-	bool abc=false;
+	bool total_enabled=false;
 	public Text input_text,total_customer,deal_customers,total_customer_2,total_coins_2;
 
 	string input_string,symbol;
 	/// <summary>
-	/// number is the last digit entered and then the running total. temp holds the left operand
-	/// captured when "+" is pressed. number_2 is the expected total.
+	/// number is the last digit entered and then the running total. left_operand is captured when
+	/// "+" is pressed.
 	/// </summary>
-	public int temp,number,number_2;
+	public int left_operand,number,expected_total;
 
 	public GameObject cash_box;
 
@@ -55,14 +55,14 @@ public class counter_scene : MonoBehaviour {
 		character_select ();
 
 		// After a failed round, the timer and customer count are reset from the level. Example:
-		// level 5 gives 7 minutes 59 seconds and 6 customers. num is cleared so the cart drives in
-		// again.
+		// level 5 gives 7 minutes 59 seconds and 6 customers. character_entered is cleared so the
+		// cart drives in again.
 		if (GameManager.Instance.failed == true) {
 			GameManager.Instance.failed = false;
 			GameManager.Instance.minuteCount = GameManager.Instance.slctlevel+2;
 			GameManager.Instance.secondsCount = 59;
 			GameManager.Instance.customers_in_level = GameManager.Instance.slctlevel + 1;
-			num = 0;
+			character_entered = 0;
 		}
 
 		// Orders are shown after a 0.1 s delay. order_2 and order_3 compare against
@@ -258,11 +258,11 @@ public class counter_scene : MonoBehaviour {
 		} else {
 			// Fresh visit, not a return from picking.
 			iTween.MoveTo (GameObject.Find ("Button"), iTween.Hash ("x", 4, "easetype", iTween.EaseType.easeInOutBounce,"time",1));
-			// num is static, so it survives scene reloads. The cart drives in only on the first
-			// visit (num 0). After that it is simply placed, which avoids replaying the entrance
-			// after every trip.
-			if (num == 0) {
-				num = 1;
+			// character_entered is static, so it survives scene reloads. The cart drives in only on
+			// the first visit (character_entered 0). After that it is simply placed, which avoids
+			// replaying the entrance after every trip.
+			if (character_entered == 0) {
+				character_entered = 1;
 				// stop_anim is called when the move finishes, to freeze the walking animation at
 				// the counter.
 				iTween.MoveTo (GameObject.Find (character.name), iTween.Hash ("x", -2.26f, "time", 2, "easetype", iTween.EaseType.linear,"islocal",true,"onComplete","stop_anim","onCompleteTarget",this.gameObject));
@@ -282,7 +282,7 @@ public class counter_scene : MonoBehaviour {
 	/// <summary>
 	/// Static on purpose: reset only by the failed-round path in Start.
 	/// </summary>
-	public static int num=0;
+	public static int character_entered=0;
 	public void stop_anim(){
 		GameObject.Find (character.name).GetComponent<Animator> ().Stop ();
 	}
@@ -297,8 +297,8 @@ public class counter_scene : MonoBehaviour {
 				GameObject.Find ("+").GetComponent<Animator> ().enabled =false;
 				GameObject.Find ("btn_total").GetComponent<Button> ().enabled = true;
 				GameObject.Find ("btn_total").GetComponent<Animator> ().enabled =true;
-			} else if (GameManager.Instance.calulator_count == 2 &&GameManager.Instance.slctlevel > 15 &&  GameManager.Instance.slctlevel<=50 && abc==false) {
-			abc = true;
+			} else if (GameManager.Instance.calulator_count == 2 &&GameManager.Instance.slctlevel > 15 &&  GameManager.Instance.slctlevel<=50 && total_enabled==false) {
+			total_enabled = true;
 				GameObject.Find ("btn_total").GetComponent<Button> ().enabled = true;
 				GameObject.Find ("btn_total").GetComponent<Animator> ().enabled =true;
 				GameObject.Find ("+").GetComponent<Button> ().enabled = false;
@@ -567,10 +567,10 @@ public class counter_scene : MonoBehaviour {
 		/// Called by a digit button. Each button passes a single digit, so number is 0 to 9 here.
 		/// All digits are locked after one press so only one price is entered per step.
 		/// </summary>
-		public void calculator_input(int numbe){
+		public void calculator_input(int digit){
 			
 		GameObject.Find ("enter_correct").GetComponent<SpriteRenderer> ().enabled = false;
-		number = numbe;
+		number = digit;
 		
 		input_text.text = number.ToString ();
 
@@ -647,7 +647,7 @@ public class counter_scene : MonoBehaviour {
 		public void symbol_pressed(){
 			symbol = EventSystem.current.currentSelectedGameObject.name;
 			input_text.text = symbol;
-			temp = number;
+			left_operand = number;
 			GameObject.Find ("+").GetComponent<Button> ().enabled = false;
 			GameObject.Find ("+").GetComponent<Animator> ().enabled = false;
 			for (int i = 0; i < 10; i++) {
@@ -672,9 +672,9 @@ public class counter_scene : MonoBehaviour {
 		public void total(){
 		if (GameManager.Instance.slctlevel > 7 && GameManager.Instance.slctlevel <16) {
 				
-				number = temp + number;
-		number_2 = GameManager.Instance.price_index + GameManager.Instance.price_index_2 + 2;
-				if (number == number_2) {
+				number = left_operand + number;
+		expected_total = GameManager.Instance.price_index + GameManager.Instance.price_index_2 + 2;
+				if (number == expected_total) {
 					input_text.text = number.ToString ();
 					GameObject.Find ("+").GetComponent<Button> ().enabled = false;
 					GameObject.Find ("+").GetComponent<Animator> ().enabled = false;
@@ -699,15 +699,15 @@ public class counter_scene : MonoBehaviour {
 						GameObject.Find ("+").GetComponent<Animator> ().enabled =true;
 						GameObject.Find ("btn_total").GetComponent<Button> ().enabled = false;
 						GameObject.Find ("btn_total").GetComponent<Animator> ().enabled =false;
-						number = temp + number;
+						number = left_operand + number;
 						input_text.text = number.ToString ();
 				} else {
-						number = temp + number;
+						number = left_operand + number;
 						// Example: indexes 2, 5 and 8 give 3 + 6 + 9 = 18. With 9 packets the
 						// largest possible total is 27, which is the highest amount enter_cash
 						// pays out.
-						number_2 = GameManager.Instance.price_index + GameManager.Instance.price_index_2 + GameManager.Instance.price_index_3+3;
-						if (number == number_2) {
+						expected_total = GameManager.Instance.price_index + GameManager.Instance.price_index_2 + GameManager.Instance.price_index_3+3;
+						if (number == expected_total) {
 							
 							input_text.text = number.ToString ();
 							GameObject.Find ("+").GetComponent<Button> ().enabled = false;

@@ -14,7 +14,7 @@ public class land_3 : MonoBehaviour {
     /// <summary>
     /// Set once the spraying stage has ended so the hand-off in Update runs only once.
     /// </summary>
-    bool x;
+    bool brushed;
 
     public GameObject seed_packet_1, seed_packet_2, seed_packet_3;
 
@@ -35,9 +35,9 @@ public class land_3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // Spraying is done once particles have started and the bar is below 5% full.
-        if (GameManager.Instance.particle_check && GameObject.Find("inner_bar").GetComponent<Image>().fillAmount < 0.05f && x == false)
+        if (GameManager.Instance.particle_check && GameObject.Find("inner_bar").GetComponent<Image>().fillAmount < 0.05f && brushed == false)
         {
-            x = true;
+            brushed = true;
             // Removing the drag and trigger components stops the brush from being moved or
             // spraying again.
             Destroy(GameObject.Find("brush_tool").GetComponent<Drag>());

@@ -3,7 +3,7 @@ using UnityEngine;
 public class particle_trigger : MonoBehaviour {
 
 	public ParticleSystem ps;
-	bool x=false;
+	bool fertilized=false;
 
 	// Use this for initialization
 	void Start () {
@@ -13,10 +13,10 @@ public class particle_trigger : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		// x makes this block run only once, the first time the bar passes 0.98.
-		if (GameObject.Find("inner_bar").GetComponent<UnityEngine.UI.Image>().fillAmount>0.98f && x==false) 
+		// fertilized makes this block run only once, the first time the bar passes 0.98.
+		if (GameObject.Find("inner_bar").GetComponent<UnityEngine.UI.Image>().fillAmount>0.98f && fertilized==false) 
 		{
-			x = true;
+			fertilized = true;
 
 			// particle_check is what lets plot_scene start watching for the bar to drain.
 			// on_trigger.Start resets it to false.
@@ -41,13 +41,13 @@ public class particle_trigger : MonoBehaviour {
 
 
 
-	void OnParticleCollision(GameObject ps)
+	void OnParticleCollision(GameObject other)
 	{
 
-		if (ps.gameObject.transform.tag == "fertilizer") 
+		if (other.transform.tag == "fertilizer") 
 		{
-			iTween.ScaleTo (ps.gameObject, iTween.Hash ("scale", new Vector3 (2f, 1f, 0), "time", 0.5f, "easetype", iTween.EaseType.linear));
-			ps.gameObject.GetComponent <BoxCollider>().isTrigger=true;
+			iTween.ScaleTo (other, iTween.Hash ("scale", new Vector3 (2f, 1f, 0), "time", 0.5f, "easetype", iTween.EaseType.linear));
+			other.GetComponent <BoxCollider>().isTrigger=true;
 			// Each particle hit adds 0.009 to the bar, so about 109 hits fill it past 0.98 from
 			// empty.
 			GameObject.Find ("inner_bar").GetComponent<UnityEngine.UI.Image>().fillAmount+=0.009f;

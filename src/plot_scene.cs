@@ -6,7 +6,7 @@ public class plot_scene : MonoBehaviour {
 
 	public Vector3[] pos;
 	public string button_name;
-	bool x;
+	bool brushed;
 
 	public GameObject seed_packet_1;
 	public GameObject seed_packet_2;
@@ -33,9 +33,9 @@ public class plot_scene : MonoBehaviour {
 	{
 		// This only fires after the fill phase has set particle_check, so the bar starting out
 		// empty does not end brushing right away.
-		if (GameManager.Instance.particle_check==true && GameObject.Find ("inner_bar").GetComponent<UnityEngine.UI.Image>().fillAmount < 0.05f && x==false) 
+		if (GameManager.Instance.particle_check==true && GameObject.Find ("inner_bar").GetComponent<UnityEngine.UI.Image>().fillAmount < 0.05f && brushed==false) 
 		{
-			x = true;
+			brushed = true;
 
 			//destroy drag and on trigger;
 			Destroy (GameObject.Find ("brush_tool").GetComponent <Drag> ());

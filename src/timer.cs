@@ -4,9 +4,9 @@ using UnityEngine.UI;
 public class timer : MonoBehaviour {
 
     public Text timerText;
-	public bool x;
-    public float a;
-    public int b, c;
+	public bool stopped;
+    public float total_seconds;
+    public int minutes, seconds;
     void Start()
             
 	{
@@ -14,7 +14,7 @@ public class timer : MonoBehaviour {
     }
 	void Update () 
 	{
-		if (!x)
+		if (!stopped)
 		{
 			UpdateTimerUI();
 		}
@@ -34,35 +34,35 @@ public class timer : MonoBehaviour {
             GameManager.Instance.first_extra = false;
             // Bonus seconds are added to the remaining seconds and split into whole minutes and
             // leftover seconds; with 45 seconds left, 75 becomes 1 minute and 15 seconds.
-            a = GameManager.Instance.secondsCount + 30;               
-            b = (int)a / 60;
-            c = (int)a % 60;
-            Debug.Log("b -> " + b);
-            Debug.Log("c -> " + c);
-            GameManager.Instance.minuteCount = GameManager.Instance.minuteCount + b;
-            GameManager.Instance.secondsCount = c;
+            total_seconds = GameManager.Instance.secondsCount + 30;               
+            minutes = (int)total_seconds / 60;
+            seconds = (int)total_seconds % 60;
+            Debug.Log("minutes -> " + minutes);
+            Debug.Log("seconds -> " + seconds);
+            GameManager.Instance.minuteCount = GameManager.Instance.minuteCount + minutes;
+            GameManager.Instance.secondsCount = seconds;
         }
        else if (GameManager.Instance.second_extra)
         {
             GameManager.Instance.second_extra = false;
-            a = GameManager.Instance.secondsCount + 60;
-            b = (int)a / 60;
-            c = (int)a % 60;
-            Debug.Log("b -> " + b);
-            Debug.Log("c -> " + c);
-            GameManager.Instance.minuteCount = GameManager.Instance.minuteCount + b;
-            GameManager.Instance.secondsCount = c;
+            total_seconds = GameManager.Instance.secondsCount + 60;
+            minutes = (int)total_seconds / 60;
+            seconds = (int)total_seconds % 60;
+            Debug.Log("minutes -> " + minutes);
+            Debug.Log("seconds -> " + seconds);
+            GameManager.Instance.minuteCount = GameManager.Instance.minuteCount + minutes;
+            GameManager.Instance.secondsCount = seconds;
         }
       else  if (GameManager.Instance.third_extra)
         {
             GameManager.Instance.third_extra = false;
-            a = GameManager.Instance.secondsCount + 120;
-            b = (int)a / 60;
-            c = (int)a % 60;
-            Debug.Log("b -> " + b);
-            Debug.Log("c -> " + c);
-            GameManager.Instance.minuteCount = GameManager.Instance.minuteCount + b;
-            GameManager.Instance.secondsCount = c;
+            total_seconds = GameManager.Instance.secondsCount + 120;
+            minutes = (int)total_seconds / 60;
+            seconds = (int)total_seconds % 60;
+            Debug.Log("minutes -> " + minutes);
+            Debug.Log("seconds -> " + seconds);
+            GameManager.Instance.minuteCount = GameManager.Instance.minuteCount + minutes;
+            GameManager.Instance.secondsCount = seconds;
         }
 
         timerText.text = (GameManager.Instance.minuteCount + "m:" + ((int) GameManager.Instance.secondsCount) + "s");
@@ -71,7 +71,7 @@ public class timer : MonoBehaviour {
         // slides into view.
         if (GameManager.Instance.minuteCount == 0 && GameManager.Instance.secondsCount < 1)
 		{
-			x = true;
+			stopped = true;
 			iTween.MoveTo(GameObject.Find("levelFailed"), iTween.Hash("y", 0, "islocal", true, "easetype", iTween.EaseType.easeInOutBounce));
 		}	
 		// Seconds wrap from zero back to 60 while one minute is taken off, so 2m:0s becomes

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class water_particle_collision : MonoBehaviour
 {
 	public ParticleSystem ps;
-	bool x;
+	bool watered;
 	void Start () 
 	{
 		
@@ -14,9 +14,9 @@ public class water_particle_collision : MonoBehaviour
 	{
 		// Watering finishes once the fill bar passes 0.98, and the flag makes sure the finishing
 		// steps run only once.
-		if(GameObject.Find("inner_bar_1").GetComponent<Image>().fillAmount > 0.98f && !x)
+		if(GameObject.Find("inner_bar_1").GetComponent<Image>().fillAmount > 0.98f && !watered)
 		{
-			x = true;
+			watered = true;
 			// Removing the drag component and turning off the plant collider stops any further
 			// watering.
 			Destroy(GameObject.Find("water_bottle").GetComponent<Drag>());
@@ -173,10 +173,10 @@ public class water_particle_collision : MonoBehaviour
 	/// Each water particle that hits the plant collider grows the chosen plant and fills the bar by
 	/// 0.003, so reaching 0.98 from empty takes about 327 hits.
 	/// </summary>
-	private void OnParticleCollision(GameObject ps)
+	private void OnParticleCollision(GameObject other)
 	{
 		// Only hits on the plant collider count; particles landing anywhere else are ignored.
-		if (ps.gameObject.transform.name == "plant_collider")
+		if (other.transform.name == "plant_collider")
 		{
 			if (Application.loadedLevel == 3)
 			{

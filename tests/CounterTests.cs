@@ -353,7 +353,7 @@ public class CounterTests : Play
         State.minuteCount = 0;
         State.secondsCount = 1.5f;
         Run("wait 0.6");
-        Assert.True(Get<timer>("timer").x);
+        Assert.True(Get<timer>("timer").stopped);
         Run("wait 1");
         Assert.Equal(0f, Find("levelFailed").transform.localPosition.y, 3);
         Assert.Equal(0, State.minuteCount);

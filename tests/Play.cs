@@ -26,12 +26,12 @@ public abstract class Play : IDisposable
     }
 
     /// <summary>
-    /// What a new process would not have: the GameManager and the counter's static visit count.
+    /// What a new process would not have: the GameManager and the counter's static character_entered.
     /// </summary>
     static void Forget()
     {
         typeof(GameManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-        counter_scene.num = 0;
+        counter_scene.character_entered = 0;
     }
 
     public void Dispose()
