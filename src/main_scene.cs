@@ -24,7 +24,7 @@ public class main_scene : MonoBehaviour {
         // The rotation loops with no end, so stop_itween is needed to halt it once the scale tween
         // completes.
         iTween.RotateBy(GameObject.Find("text"), iTween.Hash("z", 180, "easetype", iTween.EaseType.easeInOutCirc, "looptype", iTween.LoopType.pingPong));
-        iTween.ScaleTo((GameObject.Find("text")), iTween.Hash("scale", new Vector3(1f, 1f, 1f), "time", 2, "easetype", iTween.EaseType.linear, "onComplete", "stop_itween", "onCompleteTarget", this.gameObject));
+        iTween.ScaleTo(GameObject.Find("text"), iTween.Hash("scale", new Vector3(1f, 1f, 1f), "time", 2, "easetype", iTween.EaseType.linear, "onComplete", "stop_itween", "onCompleteTarget", this.gameObject));
         
     }
 	
